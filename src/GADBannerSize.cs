@@ -1,0 +1,13 @@
+//Ad sizes
+
+
+public enum GADBannerSize {
+	/// <summary>
+	/// Sizes start at 1, so the default value 0 names no size.
+	/// </summary>
+	BANNER = 1,
+	SMART_BANNER = 2,
+	FULL_BANNER = 3,
+	LEADERBOARD = 4,
+	MEDIUM_RECTANGLE = 5
+}
