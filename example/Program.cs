@@ -23,35 +23,38 @@ static class Program
 		}
 	}
 
-	static readonly Dictionary<string, int> Arguments = new Dictionary<string, int> {
-		{ "click", 1 }, { "press", 1 }, { "doubleclick", 1 }, { "key", 1 }, { "wait", 1 }, { "drag", 2 }, { "collide", 2 },
-		{ "uncollide", 2 }, { "trigger", 2 }, { "untrigger", 2 }, { "event", 2 }, { "move", 3 }, { "answer", 1 }, { "show", 1 }, { "prefs", 0 } };
+	/// <summary>How many words follow the command's NAME (or its one argument); the NAME may hold spaces.</summary>
+	static readonly Dictionary<string, int> After = new Dictionary<string, int> {
+		{ "click", 0 }, { "press", 0 }, { "doubleclick", 0 }, { "show", 0 }, { "key", 0 }, { "wait", 0 }, { "answer", 0 },
+		{ "drag", 1 }, { "event", 1 }, { "collide", 1 }, { "uncollide", 1 }, { "trigger", 1 }, { "untrigger", 1 }, { "move", 2 }, { "prefs", -1 } };
 
 	/// <summary>Carries out one command; returns why it can't, or null.</summary>
 	static string Run (string[] w)
 	{
 		string command = w[0];
-		int args;
-		if (!Arguments.TryGetValue(command, out args)) return "unknown command";
-		if (w.Length != args + 1) return "takes " + args + " argument(s)";
+		int after;
+		if (!After.TryGetValue(command, out after)) return "unknown command";
+		if (after < 0 ? w.Length != 1 : w.Length < after + 2) return "missing or extra words";
+		string name = after < 0 ? "" : string.Join(" ", w, 1, w.Length - 1 - after);
+		string last = w[w.Length - 1];
 		GameObject a = null, b = null;
 		float number = 0f;
 		switch (command)
 		{
 		case "wait":
-			if (!float.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out number) || number < 0) return "not a number of seconds";
+			if (!float.TryParse(name, NumberStyles.Float, CultureInfo.InvariantCulture, out number) || number < 0) return "not a number of seconds";
 			for (int i = (int)Math.Round(number * 60f); i > 0; i--) Engine.Frame(null);
 			return null;
 		case "key":
-			if (w[1] != "space") return "only the space key is known";
+			if (name != "space") return "only the space key is known";
 			Input.keys.Add(KeyCode.Space);
 			Engine.Frame(null);
 			return null;
 		case "answer":
 			AndroidDialogResult result;
-			if (w[1] == "yes") result = AndroidDialogResult.RATED;
-			else if (w[1] == "later") result = AndroidDialogResult.REMIND;
-			else if (w[1] == "no") result = AndroidDialogResult.DECLINED;
+			if (name == "yes") result = AndroidDialogResult.RATED;
+			else if (name == "later") result = AndroidDialogResult.REMIND;
+			else if (name == "no") result = AndroidDialogResult.DECLINED;
 			else return "answer yes, later or no";
 			if (AndroidRateUsPopUp.open.Count == 0) return "no dialog is open";
 			AndroidRateUsPopUp popup = AndroidRateUsPopUp.open[0];
@@ -61,42 +64,42 @@ static class Program
 			foreach (KeyValuePair<string, int> pref in PlayerPrefs.values) Console.WriteLine(pref.Key + "=" + pref.Value);
 			return null;
 		case "show":
-			a = GameObject.Find(w[1], false) ?? GameObject.Find(w[1], true);
+			a = GameObject.Find(name, false) ?? GameObject.Find(name, true);
 			if (a == null) return "no object of that name";
 			Show(a);
 			return null;
 		}
-		a = GameObject.Find(w[1]);
-		if (a == null) return "no active object " + w[1];
+		a = GameObject.Find(name);
+		if (a == null) return "no active object " + name;
 		switch (command)
 		{
 		case "click":
 		case "press":
 		case "doubleclick":
 			BoxCollider box = a.GetComponent<BoxCollider>();
-			if (box == null || !box.enabled) return w[1] + " can't be tapped: its collider is off or missing";
+			if (box == null || !box.enabled) return name + " can't be tapped: its collider is off or missing";
 			if (command == "click") Engine.Frame(() => a.SendMessage("OnClick"));
 			else if (command == "doubleclick") Engine.Frame(() => a.SendMessage("OnDoubleClick"));
 			else Engine.Frame(() => { a.SendMessage("OnPress", true); a.SendMessage("OnPress", false); });
 			return null;
 		case "drag":
 			UIScrollView view = a.GetComponent<UIScrollView>();
-			if (view == null) return w[1] + " is not a scroll view";
-			if (!float.TryParse(w[2], NumberStyles.Float, CultureInfo.InvariantCulture, out number)) return "not a number of pixels";
+			if (view == null) return name + " is not a scroll view";
+			if (!float.TryParse(last, NumberStyles.Float, CultureInfo.InvariantCulture, out number)) return "not a number of pixels";
 			Engine.Frame(() => view.Drag(new Vector2(number, 0f)));
 			return null;
 		case "event":
-			Engine.Frame(() => a.SendMessage(w[2]));
+			Engine.Frame(() => a.SendMessage(last));
 			return null;
 		case "move":
 			float x, y;
-			if (!float.TryParse(w[2], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
-				|| !float.TryParse(w[3], NumberStyles.Float, CultureInfo.InvariantCulture, out y)) return "not a position";
+			if (!float.TryParse(w[w.Length - 2], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
+				|| !float.TryParse(last, NumberStyles.Float, CultureInfo.InvariantCulture, out y)) return "not a position";
 			a.transform.localPosition = new Vector3(x, y, a.transform.localPosition.z);
 			return null;
 		}
-		b = GameObject.Find(w[2]);
-		if (b == null) return "no active object " + w[2];
+		b = GameObject.Find(last);
+		if (b == null) return "no active object " + last;
 		Collider2D ca = a.GetComponent<Collider2D>(), cb = b.GetComponent<Collider2D>();
 		if (ca == null || !ca.enabled || cb == null || !cb.enabled) return "no contact: a 2D collider is off or missing";
 		bool enter = !command.StartsWith("un");

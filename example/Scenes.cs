@@ -15,6 +15,18 @@ static partial class Scenes
 		case "Load":
 			Obj("OneStartLoad").AddComponent<OneStartLoad>();
 			break;
+		case "Menu":
+			Menu();
+			break;
+		case "Play":
+			Play();
+			break;
+		case "ManaChar":
+			ManaChar();
+			break;
+		case "Gacha":
+			Gacha();
+			break;
 		default:
 			Console.WriteLine("scene " + level + " is not built");
 			return;

@@ -28,10 +28,8 @@ public class UICenterOnClick : MonoBehaviour
 
 		if (container != null)
 		{
-			// Only the item named after the current choice is centered. This check runs before the
-			// switch below stores a new choice, so the click that changes the choice does not
-			// center that item.
-			if (container.enabled && this.gameObject.name == "Item "+ManageItem.getCharChoose())
+			// Centering the clicked item sets ManaCharClick.NumClick to it before the switch below.
+			if (container.enabled)
 			{
 				container.CenterOn(transform);
 			}
