@@ -114,8 +114,9 @@ static class Program
 
 	static void Notify (GameObject go, string method, object value)
 	{
+		if (!go.activeInHierarchy) return;
 		foreach (Component c in go.components.ToArray())
-			if (c is MonoBehaviour && go.activeInHierarchy) Engine.Call(c, method, value);
+			if (c is MonoBehaviour) Engine.Call(c, method, value);
 	}
 
 	/// <summary>Prints the object on one line: state, position and what its components show.</summary>

@@ -44,11 +44,9 @@ public class MenuTests
 	[InlineData("no", "30")]
 	public void TheRateDialogOpensOnTheTwentyFirstVisit (string answer, string stored)
 	{
-		string before = Host.Run(Host.ToMenu + "; " + Host.Times(19, RoundTrip) + "; prefs");
-		Assert.Equal("20", Host.Pref(before, "RATEAPP"));
-		Assert.DoesNotContain("dialog", before);
-		string output = Host.Run(Host.ToMenu + "; " + Host.Times(20, RoundTrip) + "; answer " + answer + "; prefs");
+		string output = Host.Run(Host.ToMenu + "; " + Host.Times(19, RoundTrip) + "; prefs; " + RoundTrip + "; answer " + answer + "; prefs");
 		Assert.Single(Regex.Matches(output, "dialog \"Rate App\""));
+		Assert.InRange(output.IndexOf("RATEAPP=20"), 0, output.IndexOf("dialog"));
 		Assert.Equal(stored, Host.Pref(output, "RATEAPP"));
 	}
 

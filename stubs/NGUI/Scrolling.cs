@@ -6,8 +6,8 @@ public class UIPanel : MonoBehaviour
 {
 	public UIDrawCall.Clipping clipping = UIDrawCall.Clipping.SoftClip;
 	/// <summary>Centre and size of the clip region in the panel's space.</summary>
-	public Vector2 clipOffset;
-	public Vector2 clipSize = new Vector2(640f, 400f);
+	Vector2 clipOffset;
+	readonly Vector2 clipSize = new Vector2(640f, 400f);
 
 	public Transform cachedTransform { get { return transform; } }
 	public GameObject cachedGameObject { get { return gameObject; } }

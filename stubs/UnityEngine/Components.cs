@@ -3,10 +3,10 @@ using System;
 
 namespace UnityEngine
 {
-	/// <summary>An orthographic camera; viewport (0,0)-(1,1) spans 2 * orthographicSize high and the screen's aspect wide.</summary>
+	/// <summary>An orthographic camera showing the screen's 960 pixels high and 640 wide: viewport (0,0)-(1,1).</summary>
 	public class Camera : Behaviour
 	{
-		public float orthographicSize = 480f;
+		const float orthographicSize = 480f;
 
 		Vector3 Extent () { return new Vector3(2f * orthographicSize * Screen.width / Screen.height, 2f * orthographicSize, 1f); }
 
