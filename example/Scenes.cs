@@ -47,8 +47,7 @@ static partial class Scenes
 	static GameObject Prefab (string name)
 	{
 		GameObject go = Obj(name);
-		go.isPrefab = true;
-		Engine.roots.Remove(go);
+		go.MakePrefab();
 		return go;
 	}
 

@@ -36,9 +36,7 @@ namespace UnityEngine
 			return null;
 		}
 
-		internal Object Copy () { Object o = (Object)MemberwiseClone(); o.destroyed = false; return o; }
-
-		public override string ToString () { return name; }
+		internal Object Copy () { return (Object)MemberwiseClone(); }
 	}
 
 	public sealed class GameObject : Object
@@ -59,6 +57,13 @@ namespace UnityEngine
 		public Transform transform { get { return (Transform)components[0]; } }
 		public bool activeSelf { get { return activeField; } }
 		public bool activeInHierarchy { get { return activeField && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+
+		/// <summary>Takes the object out of the scene: a prefab, with no life cycle, that Find doesn't see.</summary>
+		internal void MakePrefab ()
+		{
+			isPrefab = true;
+			Engine.roots.Remove(this);
+		}
 
 		internal bool InScene
 		{

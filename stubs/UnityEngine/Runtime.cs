@@ -76,8 +76,7 @@ namespace UnityEngine
 			if (typeof(T) == typeof(GameObject))
 			{
 				GameObject prefab = new GameObject(name);
-				prefab.isPrefab = true;
-				Engine.roots.Remove(prefab);
+				prefab.MakePrefab();
 				asset = prefab;
 			}
 			else
