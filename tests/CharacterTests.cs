@@ -11,8 +11,6 @@ public class CharacterTests
 		"Burmese", "Bengal", "Rabbit", "Monkey", "Kangaroo", "Flying squirrel", "Wildduck", "Duck", "Chicken", "Ostrich", "Frog", "Bambi", "Kung fu woman",
 		"Ninja", "Russian gymnast", "Chinese gymnast", "American athlete", "Basketball player", "Ballerina", "Skater", "Catwoman", "Robot" };
 
-	static string Text (string shown) { return shown.Substring(shown.IndexOf("text")); }
-
 	[Fact]
 	public void TheListShowsCoinsAndPicturesCentredOnTheChosenCharacter ()
 	{
