@@ -84,9 +84,10 @@ static partial class Scenes
 		Transform hud = Obj("HUD", root).transform;
 		player.Numscore = Label("Score", hud, 0f, 400f);
 		player.NumCoin = Label("CoinCount", hud, 200f, 400f);
-		player.TabScreen = Button<TapScreen>("TabScreen", hud).gameObject;
-		player.TabScreen.GetComponent<TapScreen>().RootChar = character;
-		player.TabScreen.GetComponent<TapScreen>().height_char = 9f;
+		TapScreen tap = Button<TapScreen>("TabScreen", hud);
+		tap.RootChar = character;
+		tap.height_char = 9f;
+		player.TabScreen = tap.gameObject;
 		GameObject pause = Obj("PauseForm", hud, 0f, 0f, false);
 		player.GameClear = Obj("GameClear", hud, 0f, 0f, false);
 		player.FormOver = Obj("FormOver", hud, 0f, 0f, false);
