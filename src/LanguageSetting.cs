@@ -307,6 +307,7 @@ public class LanguageSetting : MonoBehaviour {
 			_sound = "效果音";
 			_review = "評論";
 			_btnLate ="稍後";
+			_txtNotrate = "未評級";
 			_btnNow = "評價";
 			_rePlay = "重新比賽";
 			_titleReview = "遊戲有趣的話，麻煩親留步給一個好評可以嗎？";

@@ -454,6 +454,7 @@ public class RootChar : MonoBehaviour {
 			SA_Singleton<AndroidAdMobController>.instance.ShowInterstitialAd ();
 			ManageItem.SetNumADS (0);
 		}
+		ManageItem.SetCoin(ManageItem.GetCoin () + coin);
 		NumCoinOver.text= ManageItem.GetCoin () + "";	
 		ManageItem.SetHightScore (score);
 		OverHightScore.text = ManageItem.GetHightScore ()+"";

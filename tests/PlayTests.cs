@@ -99,12 +99,13 @@ public class PlayTests
 	[Fact]
 	public void TheGameIsClearedAtAHundredFloors ()
 	{
-		string output = Host.Run(Host.ToPlay + "; " + Climb(100) + "; show GameClear; show TabScreen; wait 4.1; show GameClear; show FormOver; show OverClear; prefs; click BtnContinue1000; wait 0.1; show Score");
+		string output = Host.Run(Host.ToPlay + "; " + Climb(4) + "; trigger Character Coin; " + Climb(96, 4) + "; show GameClear; show TabScreen; wait 4.1; show GameClear; show FormOver; show OverClear; prefs; click BtnContinue1000; wait 0.1; show Score");
 		Assert.StartsWith("GameClear active", Host.Shown(output, "GameClear")[0]);
 		Assert.EndsWith("collider off", Host.Shown(output, "TabScreen")[0]);
 		Assert.StartsWith("GameClear inactive", Host.Shown(output, "GameClear")[1]);
 		Assert.StartsWith("OverClear active", Host.Shown(output, "OverClear")[0]);
 		Assert.Equal("100", Host.Pref(output, "HIGHTSCORE"));
+		Assert.Equal("1", Host.Pref(output, "COIN"));
 		Assert.Contains("Google Play: score 100 submitted to best_score", output);
 		Assert.Contains("text \"\"", Host.Shown(output, "Score")[0]);
 	}
