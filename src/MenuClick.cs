@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 using System.Collections;
 
 public class MenuClick : MonoBehaviour
@@ -18,8 +17,6 @@ public class MenuClick : MonoBehaviour
 
     public GameObject[] Listobj;
     
-
-    private static Dictionary<string,int> uy;
 
     void Start()
     {

@@ -21,7 +21,6 @@ public class UICenterOnChild : MonoBehaviour
 	 public GameObject star;
      public AudioClip audioCat;
      public AudioClip audiochoose;
-     private static Dictionary<string,int> JOIN;
      private int checkisChar = 2;
      public static bool _isshowChar = true;
     /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 
 
@@ -10,8 +9,6 @@ using System.Collections.Generic;
 [AddComponentMenu("NGUI/Interaction/Center Scroll View on Click")]
 public class UICenterOnClick : MonoBehaviour
 {
-	private static Dictionary<string , int> ui;
-	
 	public GameObject star;
 	public AudioClip Cat;
 	public AudioClip othChoose;
