@@ -20,7 +20,6 @@ public class ChooseRandomMap : MonoBehaviour {
 	private GameObject charater;
 	void Start () {
 		if (isInsleader) {
-			int high_score = ManageItem.GetHightScore ();
 			isInsleader =false;
 			GameObject ResultData = (GameObject)Instantiate (Prefapleaderboard);
 			ResultData.name = "LeaderBoard";

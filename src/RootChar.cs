@@ -362,8 +362,7 @@ public class RootChar : MonoBehaviour {
 	}
 	void OnTriggerExit2D(Collider2D other)
 	{
-		string _tag = other.gameObject.name;
-		switch (_tag) {
+		switch (other.gameObject.name) {
 		case "trig1":
 			_root_colider.isTrigger = false;
 			_tage_list [3].transform.localPosition = new Vector3 (_tage_list[2].transform.localPosition.x,  _tage_list[2].transform.localPosition.y + 275, 0f);
