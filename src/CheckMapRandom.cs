@@ -107,7 +107,7 @@ public class CheckMapRandom : MonoBehaviour
     /// <summary>
     /// GameOver
     /// </summary>
-    public UnityEngine.Sprite[] OverChar1,
+    public Sprite[] OverChar1,
         OverChar2,
         OverChar3,
         OverChar4,

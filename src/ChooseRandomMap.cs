@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public class ChooseRandomMap : MonoBehaviour {
 	public UILabel music;
@@ -71,7 +72,7 @@ public class ChooseRandomMap : MonoBehaviour {
 	/// </summary>
 	void InstaChar(){
 		
-		System.Collections.Generic.List<int> addListChar=new System.Collections.Generic.List<int>();
+		List<int> addListChar=new List<int>();
 		if(ManageItem.GetRandomChar()==0){
 			for(int i = 1;i<=40;i++){
 				if(ManageItem.GetNotiChar(i)==1){

@@ -21,7 +21,7 @@ public class RootChar : MonoBehaviour {
 	public UILabel OverScore;
 	public UILabel OverHightScore;
 	public UILabel NumCoinOver;
-	public UnityEngine.GameObject  GameClear;
+	public GameObject GameClear;
 	public Camera _cam;
 
 	private int numtab;
